@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Ignaz.SplashForm;
+using Ignaz.Tools.Utility;
+using MichyPrima.ManilaDotNetSDK;
+using ShortCutCreator;
+
+namespace SmartDeviceProject1
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary> 
+        [MTAThread]
+        static void Main()
+        {
+            // Carico il logo dalla rsorsa interna
+            Stream ingaz = Assembly.GetExecutingAssembly().GetManifestResourceStream("ShortCutCreator." + "logo.png");
+            // The resource name is the default namespace plus the file name, so renaming either
+            // the namespace or the embedded file breaks this lookup.
+            Bitmap bitmap = new Bitmap(ingaz);
+
+            // Passo le immagini al Form
+            FormSplash fs = new FormSplash(bitmap, 1000);
+            fs.LarghezzaQVGA = 128;
+            fs.LarghezzaVGA = 128;
+            fs.LunghezzaQVGA = 128;
+            fs.LunghezzaVGA = 128;
+
+            // The Start form is created only when the splash raises AvviaMain; the message loop
+            // stays tied to fs.
+            fs.AvviaMain += new EventHandler(formavvio_AvviaMain);
+            System.Windows.Forms.Application.Run(fs);
+        }
+
+        static void formavvio_AvviaMain(object sender, EventArgs e)
+        {
+            Start main = new Start();
+            main.Show();
+        }
+ 
+    }
+
+    /// <summary>
+    /// Selects whether the program folder is searched under the device root or the storage card.
+    /// </summary>
+    public enum Root
+    {
+        Storage,
+        Device
+    }
+
+
+    public partial class Main : Form
+    {
+
+        /// <summary>
+        /// Maps each start-menu subfolder's name to its full path so item_Click can turn a menu
+        /// caption back into a folder.
+        /// </summary>
+        private Dictionary<string, string> percorsi = new Dictionary<string, string>();
+
+        /// <summary>
+        /// The list is filled here, before Load builds the ShortCut menu.
+        /// </summary>
+        public Main(Root tipoComando)
+        {
+            InitializeComponent();            
+            if(tipoComando == Root.Device)
+            {
+                this.RootDevice();
+            }
+            else
+            {
+                this.RootStorage();
+            }
+            
+        }
+
+        /// <summary>
+        /// The ShortCut menu lists Startup, then StartMenu, then each StartMenu subfolder, all
+        /// captioned by folder name only.
+        /// </summary>
+        private void Main_Load(object sender, EventArgs e)
+        {
+            MenuItem desktop = new MenuItem();
+            desktop.Text = this.getNomeCartella(Environment.GetFolderPath(Environment.SpecialFolder.Startup));
+            desktop.Click += new EventHandler(item_Click);
+            this.menuItem2.MenuItems.Add(desktop);
+
+            MenuItem programmi =new MenuItem();
+            programmi.Text = this.getNomeCartella(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu));
+            programmi.Click += new EventHandler(item_Click);
+            this.menuItem2.MenuItems.Add(programmi);
+
+            foreach (string item in Utility.getSubDirectory(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu)))
+            {
+                MenuItem submenu = new MenuItem();
+                submenu.Text = this.getNomeCartella(item);
+                this.percorsi.Add(this.getNomeCartella(item), item);
+                submenu.Click += new EventHandler(item_Click);
+                this.menuItem2.MenuItems.Add(submenu);
+            }
+        }
+
+        /// <summary>
+        /// Returns the text after the last backslash: "\Windows\Start Menu\Games" gives "Games".
+        /// With no backslash the whole path comes back; a trailing backslash gives an empty string.
+        /// </summary>
+        private string getNomeCartella(string path)
+        {
+            int pos = path.LastIndexOf(@"\")+1;
+            return path.Substring(pos, (path.Length - pos));
+        }
+
+        private void item_Click(object sender, EventArgs e)
+        {
+            String pathlink = "";
+            MenuItem item = (MenuItem)sender;
+            string text = item.Text;
+            
+            // The caption is tested as a substring of each special folder's full path, Startup
+            // first. The dictionary is used only when neither matches, and a missing key leaves
+            // pathlink null.
+            if (Environment.GetFolderPath(Environment.SpecialFolder.Startup).Contains(text))
+            {
+                pathlink = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+            }
+            else
+            {
+                if (Environment.GetFolderPath(Environment.SpecialFolder.StartMenu).Contains(text))
+                {
+                    pathlink = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
+                }
+                else
+                {
+                    this.percorsi.TryGetValue(text, out pathlink);
+                }
+            }
+
+            // c counts every ticked item, including those for which CreaShortCut made no link
+            // because one already existed.
+            int c = 0;
+            for (int i = 0; i < this.kListControl1.Count; i++)
+            {
+                // Every item is a ManilaPanelCheckBoxItem, as added by RootStorage and RootDevice;
+                // SecondaryText holds the full exe path.
+                ManilaPanelCheckBoxItem tmp = (ManilaPanelCheckBoxItem)this.kListControl1[i];
+                if (tmp.Checked)
+                { 
+                    this.CreaShortCut(pathlink, tmp.SecondaryText); 
+                    c++;
+                }
+            }
+            MessageBox.Show(c + " shorcut created!");
+        }
+        
+        private void AzzeraLista()
+        {
+            try
+            {
+                if (this.kListControl1 != null && this.kListControl1.Count > 0)
+                {
+                    // Items are removed from last to first, so each removal leaves the indexes
+                    // still to visit unchanged.
+                    for (int i = this.kListControl1.Count - 1; i >= 0; i--)
+                    {
+                        this.kListControl1.RemoveItem(this.kListControl1[i]);
+                    }
+                }
+            }
+            catch(KeyNotFoundException){}
+        }
+
+        private void RootStorage()
+        {
+            // Gets an empty string when the storage card has no Program* folder.
+            string pathStorage = Engine.GetInstance().TrovaDirProgranmmi(Utility.TrovaStorageCard());
+            
+            int i = 0;
+            foreach (string item in Engine.GetInstance().CaricaFileExe(pathStorage, true))
+            {
+                ManilaPanelCheckBoxItem panel;
+
+                panel = new ManilaPanelCheckBoxItem();
+                panel.MainText = Path.GetFileNameWithoutExtension(item);
+                panel.SecondaryText = item;
+                panel.YIndex = i;
+                panel.ShowSeparator = true;
+                
+                i++;
+                this.kListControl1.AddItem(panel);
+            }
+        }
+
+        private void RootDevice()
+        {
+            string path = Engine.GetInstance().TrovaDirProgranmmi(Utility.TrovaRootDevice());
+            
+            int i = 0;
+            foreach (string item in Engine.GetInstance().CaricaFileExe(path, true))
+            {
+                ManilaPanelCheckBoxItem panel;
+
+                panel = new ManilaPanelCheckBoxItem();
+                panel.MainText = Path.GetFileNameWithoutExtension(item);
+                panel.Height = 100;
+                panel.ShowSeparator = true;
+                panel.SecondaryText = item;
+                panel.YIndex = i;
+                
+                i++;
+                this.kListControl1.AddItem(panel);
+
+            }
+        }
+
+        private void menuItem1_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        private void menuItem2_Click(object sender, EventArgs e)
+        {
+
+        }
+                        
+        /// <summary>
+        /// The link is named after the exe without its extension: for "\Program Files\App\app.exe"
+        /// it is "app.lnk" inside cartella. An existing link of that name is left as it is.
+        /// </summary>
+        private void CreaShortCut(string cartella, string p)
+        {
+            string cart = cartella;
+            string filename = Path.GetFileNameWithoutExtension(p);
+
+            if(!File.Exists(Path.Combine(cart, filename + ".lnk")))
+                Utility.CreaShrtCut(Path.Combine(cart, filename+".lnk"), p);
+        }
+    }
+}
