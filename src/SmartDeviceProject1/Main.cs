@@ -143,8 +143,7 @@ namespace SmartDeviceProject1
                 }
             }
 
-            // c counts every ticked item, including those for which CreaShortCut made no link
-            // because one already existed.
+            // c counts only the links that CreaShortCut created.
             int c = 0;
             for (int i = 0; i < this.kListControl1.Count; i++)
             {
@@ -153,8 +152,8 @@ namespace SmartDeviceProject1
                 ManilaPanelCheckBoxItem tmp = (ManilaPanelCheckBoxItem)this.kListControl1[i];
                 if (tmp.Checked)
                 { 
-                    this.CreaShortCut(pathlink, tmp.SecondaryText); 
-                    c++;
+                    if (this.CreaShortCut(pathlink, tmp.SecondaryText))
+                        c++;
                 }
             }
             MessageBox.Show(c + " shorcut created!");
@@ -232,15 +231,20 @@ namespace SmartDeviceProject1
                         
         /// <summary>
         /// The link is named after the exe without its extension: for "\Program Files\App\app.exe"
-        /// it is "app.lnk" inside cartella. An existing link of that name is left as it is.
+        /// it is "app.lnk" inside cartella. An existing link of that name is left as it is, and
+        /// false comes back.
         /// </summary>
-        private void CreaShortCut(string cartella, string p)
+        private bool CreaShortCut(string cartella, string p)
         {
             string cart = cartella;
             string filename = Path.GetFileNameWithoutExtension(p);
 
             if(!File.Exists(Path.Combine(cart, filename + ".lnk")))
+            {
                 Utility.CreaShrtCut(Path.Combine(cart, filename+".lnk"), p);
+                return true;
+            }
+            return false;
         }
     }
 }
