@@ -9,7 +9,7 @@ namespace MichyPrima.ManilaDotNetSDK
         public ManilaPanelCheckBoxItem()
         {
             // Alta abbastanza per i due testi
-            this.Height = 56;
+            this.Height = 72;
         }
 
         public string MainText { get; set; }
