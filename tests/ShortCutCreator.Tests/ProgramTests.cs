@@ -103,7 +103,7 @@ public class ProgramTests : IDisposable
     public void Storage_ElencaLaScheda_SchedaSenzaProgrammiVuota()
     {
         Assert.Equal(1, Lista(new Main(Root.Storage)).Count);
-        Environment.SetEnvironmentVariable("STORAGE_CARD", Path.Combine(device, "Program Files", "Agenda"));
+        Environment.SetEnvironmentVariable("STORAGE_CARD", Path.Combine(device, "lavoro"));
         Assert.Equal(0, Lista(new Main(Root.Storage)).Count);
     }
 
