@@ -124,16 +124,15 @@ namespace SmartDeviceProject1
             MenuItem item = (MenuItem)sender;
             string text = item.Text;
             
-            // The caption is tested as a substring of each special folder's full path, Startup
-            // first. The dictionary is used only when neither matches, and a missing key leaves
-            // pathlink null.
-            if (Environment.GetFolderPath(Environment.SpecialFolder.Startup).Contains(text))
+            // The caption is compared with each special folder's name, Startup first. The
+            // dictionary is used only when neither matches, and a missing key leaves pathlink null.
+            if (this.getNomeCartella(Environment.GetFolderPath(Environment.SpecialFolder.Startup)) == text)
             {
                 pathlink = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
             }
             else
             {
-                if (Environment.GetFolderPath(Environment.SpecialFolder.StartMenu).Contains(text))
+                if (this.getNomeCartella(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu)) == text)
                 {
                     pathlink = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
                 }
@@ -178,8 +177,9 @@ namespace SmartDeviceProject1
 
         private void RootStorage()
         {
-            // Gets an empty string when the storage card has no Program* folder.
-            string pathStorage = Engine.GetInstance().TrovaDirProgranmmi(Utility.TrovaStorageCard());
+            // Gets an empty string when there is no storage card or it has no Program* folder.
+            string card = Utility.TrovaStorageCard();
+            string pathStorage = card == "" ? "" : Engine.GetInstance().TrovaDirProgranmmi(card);
             
             int i = 0;
             foreach (string item in Engine.GetInstance().CaricaFileExe(pathStorage, true))

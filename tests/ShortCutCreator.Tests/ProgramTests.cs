@@ -100,10 +100,12 @@ public class ProgramTests : IDisposable
     }
 
     [Fact]
-    public void Storage_ElencaLaScheda_SchedaSenzaProgrammiVuota()
+    public void Storage_ElencaLaScheda_SchedaSenzaProgrammiOAssenteVuota()
     {
         Assert.Equal(1, Lista(new Main(Root.Storage)).Count);
         Environment.SetEnvironmentVariable("STORAGE_CARD", Path.Combine(device, "lavoro"));
+        Assert.Equal(0, Lista(new Main(Root.Storage)).Count);
+        Environment.SetEnvironmentVariable("STORAGE_CARD", null);
         Assert.Equal(0, Lista(new Main(Root.Storage)).Count);
     }
 
