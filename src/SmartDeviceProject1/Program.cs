@@ -1,71 +1,45 @@
 using System;
-using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
-using Ignaz.Tools.Utility;
+using Ignaz.SplashForm;
+using ShortCutCreator;
 
 namespace SmartDeviceProject1
 {
-    /// <summary>
-    /// A single shared instance, created on first GetInstance call.
-    /// </summary>
-    public class Engine
+    static class Program
     {
-        private static Engine _Instance = null;
-
-        private Engine()
-        {
-            
-        }
-
-        public static Engine GetInstance()
-        {
-            if (_Instance == null)
-                _Instance = new Engine();
-
-            return _Instance;
-        }
-
         /// <summary>
-        /// Collects the exe files in each folder returned by getSubDirectory. With senzaShorcut
-        /// set, an exe is skipped when a link with its name sits directly in the StartMenu folder,
-        /// not in its subfolders.
-        /// </summary>
-        public List<string> CaricaFileExe(string cartella, bool senzaShorcut)
+        /// The main entry point for the application.
+        /// </summary> 
+        [MTAThread]
+        static void Main()
         {
-            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
-            List<string> programsFinal = new List<string>();
-            foreach (string item in Utility.getSubDirectory(cartella))
-            {
-               
-                // Ricerca Programmi
-                foreach (string exe in Directory.GetFiles(item, "*.exe"))
-                {
-                    string nome = Path.GetFileNameWithoutExtension(exe);
-                    if (File.Exists(Path.Combine(desktop, nome + ".lnk")) && senzaShorcut)
-                        continue;
-                    else
-                        programsFinal.Add(exe);
-                }
-                
-            }
-            return programsFinal;
+            // Carico il logo dalla rsorsa interna
+            Stream ingaz = Assembly.GetExecutingAssembly().GetManifestResourceStream("ShortCutCreator." + "logo.png");
+            // The resource name is the default namespace plus the file name, so renaming either
+            // the namespace or the embedded file breaks this lookup.
+            Bitmap bitmap = new Bitmap(ingaz);
+
+            // Passo le immagini al Form
+            FormSplash fs = new FormSplash(bitmap, 1000);
+            fs.LarghezzaQVGA = 128;
+            fs.LarghezzaVGA = 128;
+            fs.LunghezzaQVGA = 128;
+            fs.LunghezzaVGA = 128;
+
+            // The Start form is created only when the splash raises AvviaMain; the message loop
+            // stays tied to fs.
+            fs.AvviaMain += new EventHandler(formavvio_AvviaMain);
+            System.Windows.Forms.Application.Run(fs);
         }
 
-        /// <summary>
-        /// Returns the full path of the first "Program*" folder whose path contains "progr" in any
-        /// case, or "" when none does.
-        /// </summary>
-        public string TrovaDirProgranmmi(string cartella)
+        static void formavvio_AvviaMain(object sender, EventArgs e)
         {
-            // La cartella di Programmi
-            foreach (string item in Directory.GetDirectories(cartella, "Program*"))
-            {
-                if (item.ToLower().Contains("progr"))
-                    return item;
-            }
-            return "";
+            Start main = new Start();
+            main.Show();
         }
-                
+ 
     }
 }
