@@ -27,13 +27,13 @@ namespace SmartDeviceProject1
         }
 
         /// <summary>
-        /// Collects the exe files in each folder returned by getSubDirectory. With senzaShorcut
+        /// Collects the exe files in each folder returned by getSubDirectory. With senzaShortcut
         /// set, an exe is skipped when a link with its name sits directly in the StartMenu folder,
         /// not in its subfolders.
         /// </summary>
-        public List<string> CaricaFileExe(string cartella, bool senzaShorcut)
+        public List<string> CaricaFileExe(string cartella, bool senzaShortcut)
         {
-            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
+            string startMenu = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
             List<string> programsFinal = new List<string>();
             foreach (string item in Utility.getSubDirectory(cartella))
             {
@@ -42,7 +42,7 @@ namespace SmartDeviceProject1
                 foreach (string exe in Directory.GetFiles(item, "*.exe"))
                 {
                     string nome = Path.GetFileNameWithoutExtension(exe);
-                    if (File.Exists(Path.Combine(desktop, nome + ".lnk")) && senzaShorcut)
+                    if (File.Exists(Path.Combine(startMenu, nome + ".lnk")) && senzaShortcut)
                         continue;
                     else
                         programsFinal.Add(exe);
@@ -56,7 +56,7 @@ namespace SmartDeviceProject1
         /// Returns the full path of the first "Program*" folder whose path contains "progr" in any
         /// case, or "" when none does.
         /// </summary>
-        public string TrovaDirProgranmmi(string cartella)
+        public string TrovaDirProgrammi(string cartella)
         {
             // La cartella di Programmi
             foreach (string item in Directory.GetDirectories(cartella, "Program*"))

@@ -49,10 +49,10 @@ namespace SmartDeviceProject1
         /// </summary>
         private void Main_Load(object sender, EventArgs e)
         {
-            MenuItem desktop = new MenuItem();
-            desktop.Text = this.getNomeCartella(Environment.GetFolderPath(Environment.SpecialFolder.Startup));
-            desktop.Click += new EventHandler(item_Click);
-            this.menuItem2.MenuItems.Add(desktop);
+            MenuItem startup = new MenuItem();
+            startup.Text = this.getNomeCartella(Environment.GetFolderPath(Environment.SpecialFolder.Startup));
+            startup.Click += new EventHandler(item_Click);
+            this.menuItem2.MenuItems.Add(startup);
 
             MenuItem programmi =new MenuItem();
             programmi.Text = this.getNomeCartella(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu));
@@ -140,7 +140,7 @@ namespace SmartDeviceProject1
         {
             // Gets an empty string when there is no storage card or it has no Program* folder.
             string card = Utility.TrovaStorageCard();
-            string pathStorage = card == "" ? "" : Engine.GetInstance().TrovaDirProgranmmi(card);
+            string pathStorage = card == "" ? "" : Engine.GetInstance().TrovaDirProgrammi(card);
             
             int i = 0;
             foreach (string item in Engine.GetInstance().CaricaFileExe(pathStorage, true))
@@ -160,7 +160,7 @@ namespace SmartDeviceProject1
 
         private void RootDevice()
         {
-            string path = Engine.GetInstance().TrovaDirProgranmmi(Utility.TrovaRootDevice());
+            string path = Engine.GetInstance().TrovaDirProgrammi(Utility.TrovaRootDevice());
             
             int i = 0;
             foreach (string item in Engine.GetInstance().CaricaFileExe(path, true))

@@ -37,8 +37,8 @@ namespace SmartDeviceProject1
 
         static void formavvio_AvviaMain(object sender, EventArgs e)
         {
-            Start main = new Start();
-            main.Show();
+            Start start = new Start();
+            start.Show();
         }
  
     }
