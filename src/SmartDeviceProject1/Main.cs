@@ -195,14 +195,13 @@ namespace SmartDeviceProject1
         /// it is "app.lnk" inside cartella. An existing link of that name is left as it is, and
         /// false comes back.
         /// </summary>
-        private bool CreaShortCut(string cartella, string p)
+        private bool CreaShortCut(string cartella, string exe)
         {
-            string cart = cartella;
-            string filename = Path.GetFileNameWithoutExtension(p);
+            string filename = Path.GetFileNameWithoutExtension(exe);
 
-            if(!File.Exists(Path.Combine(cart, filename + ".lnk")))
+            if(!File.Exists(Path.Combine(cartella, filename + ".lnk")))
             {
-                Utility.CreaShrtCut(Path.Combine(cart, filename+".lnk"), p);
+                Utility.CreaShrtCut(Path.Combine(cartella, filename+".lnk"), exe);
                 return true;
             }
             return false;
